@@ -8,6 +8,7 @@ using KSP.MobileApp.CustomUIElements;
 using KSP.MobileApp.Droid.CustomRenderers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+using Color = Xamarin.Forms.Color;
 
 [assembly: ExportRenderer(typeof(CustomEntry), typeof(CustomEntryRenderer))]
 namespace KSP.MobileApp.Droid.CustomRenderers
