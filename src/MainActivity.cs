@@ -14,7 +14,7 @@ namespace KSP.MobileApp.Droid
         {
             base.OnCreate(savedInstanceState);
             Forms.Init(this, savedInstanceState);
-            DependencyService.Register<IDeviceInfoProviderService, DeivceInfoProviderDroidService>();
+            DependencyService.Register<IDeviceInfoProviderService, DeviceInfoProviderDroidService>();
             DependencyService.Register<ILoginStoreService, LoginStoreDroidService>();
             LoadApplication(new App());
         }

@@ -11,7 +11,7 @@ namespace KSP.MobileApp.Droid.Services
     /// Keeps one identifier across calls and app restarts by storing it in the account store under
     /// a fixed service name.
     /// </summary>
-    class DeivceInfoProviderDroidService : IDeviceInfoProviderService
+    class DeviceInfoProviderDroidService : IDeviceInfoProviderService
     {
         const string key = "<account-store-password>";
         const string ServiceName = "AndroidDeviceIdStore";
