@@ -15,7 +15,7 @@ namespace KSP.MobileApp.Droid.CustomRenderers
 {
     public class CustomEntryRenderer : EntryRenderer
     {
-        private float boarderRadius;
+        private float borderRadius;
         private Color actualBackGroundColor;
         public CustomEntryRenderer(Context context) : base(context)
         {
@@ -25,7 +25,7 @@ namespace KSP.MobileApp.Droid.CustomRenderers
         {
             // Fills the rounded shape before the base draw, so the background colour sits behind
             // the text and inside the stroked corners.
-            canvas.DrawRoundRect(0, 0, Control.Width, Control.Height, boarderRadius, boarderRadius, new Paint() { Color = actualBackGroundColor.ToAndroid() });
+            canvas.DrawRoundRect(0, 0, Control.Width, Control.Height, borderRadius, borderRadius, new Paint() { Color = actualBackGroundColor.ToAndroid() });
 
             base.Draw(canvas);
         }
@@ -40,9 +40,9 @@ namespace KSP.MobileApp.Droid.CustomRenderers
                 gd.SetStroke(2, Color.FromHex("#ff0000").ToAndroid());
                 // Converted from dp so the corners look the same on any screen density. For
                 // example, 10 dp at density 2.0 gives 20 px.
-                boarderRadius = DpToPixels(Context, Convert.ToSingle(entryElement.BorderRadius));
+                borderRadius = DpToPixels(Context, Convert.ToSingle(entryElement.BorderRadius));
                 actualBackGroundColor = entryElement.ActualBackgroundColor;
-                gd.SetCornerRadius(boarderRadius);
+                gd.SetCornerRadius(borderRadius);
                 // Replacing the background drops the default look and leaves a 2 px red rounded
                 // border.
                 Control.SetBackground(gd);
